@@ -367,10 +367,10 @@ namespace FenmeLin
         }
         public int Compare(PokerCard x, PokerCard y)
         {
-            if (sortType == Sort.ASC)
+            if (sortType == Sort.Ascending)
                 return CompareAsc(x, y);
 
-            // Any sort value other than ASC sorts in descending order.
+            // Any sort value other than Ascending sorts in descending order.
             return CompareDes(x, y);
         }
 
