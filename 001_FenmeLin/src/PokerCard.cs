@@ -206,7 +206,7 @@ namespace FenmeLin
         /// <summary>
         /// Debug only
         /// </summary>
-        public String ToString()
+        public override String ToString()
         {
             // The enum names are joined with a dash, for example "SPADE-ACE".
             return string.Empty + Suit + "-" + Type;
