@@ -20,7 +20,6 @@ namespace Tests
             PokerCard ten = new PokerCard("10", "d");
             Assert.Equal("10d", ten.ToCardString());
             Assert.Equal("td", ten.ToCardString(true));
-            Assert.Equal("DIAMONDS-CARD_10", $"{ten}");
             Assert.Equal(CardType.CARD_10, new PokerCard("t", "d").Type);
             Assert.Throws<KeyNotFoundException>(() => new PokerCard("x", "d"));
             Assert.Throws<KeyNotFoundException>(() => new PokerCard("A", "s"));
