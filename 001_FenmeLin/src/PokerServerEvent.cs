@@ -39,7 +39,7 @@ namespace FenmeLin
 
         /// <summary>
         /// This counter must be declared before the event fields. Static initializers run in text
-        /// order, so each ++ gives the next code. JOIN_TABLE gets 1 and PLAYER_REWARD_DONE gets 49.
+        /// order, so each ++ gives the next code. JOIN_TABLE gets 1 and PLAYER_REWARD_DONE gets 46.
         /// Inserting or reordering fields shifts every later code on the wire. A byte can hold at
         /// most 255 events before the counter wraps to 0 and then repeats codes.
         /// </summary>

@@ -111,7 +111,7 @@ namespace FenmeLin
         public static readonly PokerServerEventParameter PLAYER_HANDS_PLAYED = new PokerServerEventParameter(++BYTE_CODE_COUNTER, "PlayerHandsPlayed");
         public static readonly PokerServerEventParameter PLAYER_WIN_PERCENTAGE = new PokerServerEventParameter(++BYTE_CODE_COUNTER, "PlayerWinPercentage");
         /// <summary>
-        /// The last field gets 88. A byte counter would wrap to 0 after 255 fields, and ++ on a
+        /// The last field gets 71. A byte counter would wrap to 0 after 255 fields, and ++ on a
         /// byte does not throw, so a list that long would start reusing codes without any error.
         /// </summary>
         public static readonly PokerServerEventParameter PLAYER_BEST_HAND = new PokerServerEventParameter(++BYTE_CODE_COUNTER, "PlayerBestHand");
