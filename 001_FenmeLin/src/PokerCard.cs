@@ -209,7 +209,7 @@ namespace FenmeLin
         public override String ToString()
         {
             // The enum names are joined with a dash, for example "SPADE-ACE".
-            return string.Empty + Suit + "-" + Type;
+            return Suit + "-" + Type;
         }
 
         public String ToCardString()
