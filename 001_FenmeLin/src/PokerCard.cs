@@ -313,8 +313,7 @@ namespace FenmeLin
         /// </summary>
         public static byte ConvertToByte(CardType type, CardSuit suit)
         {
-            int cardByte = 0;
-            cardByte = 0x40;
+            int cardByte = 0x40;
             int cardValueIndex = GetCardValueIndex(type);
             cardByte |= (cardValueIndex << 2);
 
