@@ -6,9 +6,6 @@ using UnityEngine;
 /// </summary>
 [Serializable]
 public class CirularLoading : MonoBehaviour {
-    public CirularLoading() {
-    }
-
     public virtual void Start() {
     }
 
